@@ -1,4 +1,3 @@
-using GearsLibrary;
 using System;
 using System.Data;
 using System.Data.SqlClient;
