@@ -11,7 +11,6 @@ namespace GearsKPI
         public static string ConnectionString()
         {
             return _connectionString;
-
         }
 
         public static DataTable GetRating(string value, string entitycode, string kpicode)
@@ -19,7 +18,7 @@ namespace GearsKPI
             DataTable dt = new DataTable();
             using (SqlConnection connection = new SqlConnection(_connectionString))
             using (SqlCommand command = new SqlCommand("select Rating,RatingDescription from kpi.EquivalentsRate A inner join kpi.Rating B on A.Rating = B.PercentageCriteria " +
-                                                       " where @value  BETWEEN Lower and Upper and EntityCode=@entitycode and KPICode=@kpicode", connection))
+                                                       "where @value BETWEEN Lower and Upper and EntityCode=@entitycode and KPICode=@kpicode", connection))
             {
                 command.Parameters.Add("@value", SqlDbType.NVarChar, -1).Value = value ?? string.Empty;
                 command.Parameters.Add("@entitycode", SqlDbType.NVarChar, -1).Value = entitycode ?? string.Empty;
@@ -37,6 +36,5 @@ namespace GearsKPI
         {
             return text == null ? null : text.Replace("'", "''");
         }
-
     }
 }
